@@ -1,0 +1,12 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Outcome of one purchase, identified by ProductId.
+    /// </summary>
+    public interface IInAppPurchaseResult
+    {
+        void FinishPurchase();
+
+        string ProductId { get; }
+    }
+}
