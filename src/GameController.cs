@@ -608,7 +608,7 @@ public class GameController : MonoBehaviour {
 			GameManager.Instance.go_MainCamera.SetActive(true);
 			break;
 		case 3:
-			GameManager.Instance.go_Level3Camera.SetActive(false);
+			GameManager.Instance.go_Level2Camera.SetActive(false);
 			GameManager.Instance.go_MainCamera.SetActive(true);
 			break;
 		case 4:
