@@ -64,7 +64,7 @@ namespace UnityEngine
 			foreach (Routine routine in routines.ToList())
 			{
 				routine.wait -= Time.deltaTime;
-				if (routine.wait <= 0 && routines.Contains(routine))
+				if (routine.wait <= 0)
 					Step(routine);
 			}
 			keysDown.Clear();

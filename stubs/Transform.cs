@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine's Transform, Vector3 and Quaternion. Objects have no parents, so the
-// local position is the position.
+// Stand-in for UnityEngine's Transform, Vector3 and Quaternion. Objects have no parents, so local
+// and world space are one.
 using System;
 
 namespace UnityEngine
@@ -9,12 +9,6 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1, 1, 1);
-
-		public Vector3 localPosition
-		{
-			get { return position; }
-			set { position = value; }
-		}
 
 		public Vector3 up
 		{
