@@ -79,7 +79,7 @@ namespace UnityEngine
 
 		static bool Live(MonoBehaviour script)
 		{
-			return script.enabled && script.gameObject.activeSelf && script.gameObject.components.Contains(script);
+			return script.enabled && script.gameObject.activeSelf;
 		}
 
 		internal static void StartRoutine(IEnumerator body)
@@ -116,9 +116,7 @@ namespace UnityEngine
 				return false;
 			try
 			{
-				object result = method.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
-				if (result is IEnumerator routine)
-					StartRoutine(routine);
+				method.Invoke(script, method.GetParameters().Length == 0 ? null : new[] { value });
 			}
 			catch (TargetInvocationException e)
 			{
