@@ -137,6 +137,7 @@ public class GameController : MonoBehaviour {
 		{
 
 		}
+		iTween.Stop(GameManager.Instance.go_Mission);
 		iTween.MoveTo( GameManager.Instance.go_Mission, iTween.Hash("position",new Vector3(-15, 0 , 38.97f), "easeType", iTween.EaseType.easeOutBack, "time", .5f, "islocal",true, "oncomplete","DisableDialog", "oncompletetarget",gameObject));
 	}
 

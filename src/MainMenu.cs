@@ -21,10 +21,11 @@ public class MainMenu : MonoBehaviour {
 		Application.OpenURL ("https://play.google.com/store/apps/developer?id=ExampleGames&hl=en");
 	}
 	void Update () {
-		// GetKey is true on every frame the key is held, so these tweens are issued again each
-		// frame. The buttons leave in reverse order, and the panel's 0.85 s delay lets them go
-		// first.
+		// GetKey is true on every frame the key is held; current_Screen leaves 1 while the quit
+		// panel is up, so these tweens are issued once. The buttons leave in reverse order,
+		// and the panel's 0.85 s delay lets them go first.
 		if(Input.GetKey(KeyCode.Escape) && current_Screen == 1){
+			current_Screen = 2;
 			iTween.ScaleTo(GameObject.Find("Quitpanel"), iTween.Hash("x", 1f, "y", 1f, "time", 0.25f,"delay",0.85f, "easetype", iTween.EaseType.easeOutExpo));
 			iTween.MoveTo(GameObject.Find("BtnPlay"), iTween.Hash("x", -5.5f, "time", 0.5f, "delay", 0.75f, "easetype", iTween.EaseType.easeOutExpo));
 			iTween.MoveTo(GameObject.Find("BtnRate"), iTween.Hash("x", -5.5f, "time", 0.5f, "delay", 0.5f, "easetype", iTween.EaseType.easeOutExpo));
@@ -39,9 +40,10 @@ public class MainMenu : MonoBehaviour {
 	void quit_No () {
 		// The panel shrinks quickly to zero scale while the buttons come back in their original
 		// order.
+		current_Screen = 1;
 		iTween.ScaleTo(GameObject.Find("Quitpanel"), iTween.Hash("x", 0f, "y", 0f, "time", 0.1f, "easetype", iTween.EaseType.easeOutExpo));
-		iTween.MoveTo(GameObject.Find("BtnPlay"), iTween.Hash("x", -2f, "time", 0.5f, "delay", 0.25f, "easetype", iTween.EaseType.easeOutExpo));
-		iTween.MoveTo(GameObject.Find("BtnRate"), iTween.Hash("x", -2f, "time", 0.5f, "delay", 0.5f, "easetype", iTween.EaseType.easeOutExpo));
-		iTween.MoveTo(GameObject.Find("BtnFun"), iTween.Hash("x", -2f, "time", 0.5f, "delay", 0.75f, "easetype", iTween.EaseType.easeOutExpo));
+		iTween.MoveTo(GameObject.Find("BtnPlay"), iTween.Hash("x", 2.58f, "time", 0.5f, "delay", 0.25f, "easetype", iTween.EaseType.easeOutExpo));
+		iTween.MoveTo(GameObject.Find("BtnRate"), iTween.Hash("x", 2.58f, "time", 0.5f, "delay", 0.5f, "easetype", iTween.EaseType.easeOutExpo));
+		iTween.MoveTo(GameObject.Find("BtnFun"), iTween.Hash("x", 2.58f, "time", 0.5f, "delay", 0.75f, "easetype", iTween.EaseType.easeOutExpo));
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the iTween tweening plug-in: MoveTo and ScaleTo move an object to a target over
-// scaled time, after a delay, and send the oncomplete message at the end. Easing is linear.
+// scaled time, after a delay, and send the oncomplete message at the end; Stop drops them. Easing
+// is linear.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -33,6 +34,12 @@ public class iTween : MonoBehaviour
 	public static void ScaleTo(GameObject target, Hashtable args)
 	{
 		Add(target, args, true);
+	}
+
+	/// <summary>Drops every tween of the object, those still waiting out their delay too.</summary>
+	public static void Stop(GameObject target)
+	{
+		target.components.RemoveAll(component => component is iTween);
 	}
 
 	static void Add(GameObject target, Hashtable args, bool scale)

@@ -45,6 +45,8 @@ public class LevelTests : GameTest
 		StartLevel(1);
 		Run("send GamePlay okbtn", "wait 3");
 		Assert.Matches(@"^0:37:\d+$", Find("TimerText").GetComponent<tk2dTextMesh>().text);
+		Run("wait 13");
+		Assert.StartsWith("0:24:", Find("TimerText").GetComponent<tk2dTextMesh>().text);
 		Run("wait 60");
 		Assert.Equal(0f, Position("GameOverDialog").x, 3);
 		Assert.Equal(0f, Time.timeScale);

@@ -16,7 +16,7 @@ public class MenuTests : GameTest
 		Assert.Equal(-5.5f, Position("BtnPlay").x, 3);
 		Run("send MainMenu quit_No", "wait 1");
 		Assert.Equal(0f, Find("Quitpanel").transform.localScale.x, 3);
-		Assert.Equal(-2f, Position("BtnPlay").x, 3);
+		Assert.Equal(2.58f, Position("BtnPlay").x, 3);
 
 		Run("send MainMenu RateBtnUp", "send MainMenu FunBtnUp");
 		Assert.Equal(2, output.ToString().Split("OpenURL https://").Length - 1);
