@@ -94,13 +94,9 @@ public class WorldTests : GameTest
 		Assert.Equal(0f, Position("arrowPointLeft2").x, 2);
 		Run("wait 1");
 		Assert.Equal(96.38f, Position("arrowPointLeft2").x, 2);
-	}
 
-	[Fact]
-	public void GuideArrowsTakeTheLastBranchOnOtherLevels()
-	{
-		StartLevel(3);
-		Run("wait 1");
+		Game.i_CurrentLevel = 3;
+		Run("send GamePlay ReplayBtnUp", "wait 0.02", "wait 1");
 		Assert.Equal(23.1f, Position("arrowPointLeft2").x, 2);
 		Assert.Equal(0f, Position("arrowPointLeft2").z, 2);
 	}
