@@ -745,43 +745,43 @@ public class GameController : MonoBehaviour {
 		// s.
 		case 1:	
 			GameManager.Instance.f_Seconds = 40;
-			GameManager.Instance.f_Miliseconds = 0;
-			GameManager.Instance.f_Munites = 0;
+			GameManager.Instance.f_Milliseconds = 0;
+			GameManager.Instance.f_Minutes = 0;
 			break;
 		case 2:	
 			GameManager.Instance.f_Seconds = 0;
-			GameManager.Instance.f_Miliseconds = 0;
-			GameManager.Instance.f_Munites = 2;
+			GameManager.Instance.f_Milliseconds = 0;
+			GameManager.Instance.f_Minutes = 2;
 			break;
 		case 3:	
 			GameManager.Instance.f_Seconds = 50;
-			GameManager.Instance.f_Miliseconds = 0;
-			GameManager.Instance.f_Munites = 0;
+			GameManager.Instance.f_Milliseconds = 0;
+			GameManager.Instance.f_Minutes = 0;
 			break;
 		case 4:	
 			GameManager.Instance.f_Seconds = 20;
-			GameManager.Instance.f_Miliseconds = 0;
-			GameManager.Instance.f_Munites = 1;
+			GameManager.Instance.f_Milliseconds = 0;
+			GameManager.Instance.f_Minutes = 1;
 			break;
 		case 5:	
 			GameManager.Instance.f_Seconds = 25;
-			GameManager.Instance.f_Miliseconds = 0;
-			GameManager.Instance.f_Munites = 0;
+			GameManager.Instance.f_Milliseconds = 0;
+			GameManager.Instance.f_Minutes = 0;
 			break;
 		case 6:	
 			GameManager.Instance.f_Seconds = 15;
-			GameManager.Instance.f_Miliseconds = 0;
-			GameManager.Instance.f_Munites = 0;
+			GameManager.Instance.f_Milliseconds = 0;
+			GameManager.Instance.f_Minutes = 0;
 			break;
 		case 7:	
 			GameManager.Instance.f_Seconds = 10;
-			GameManager.Instance.f_Miliseconds = 0;
-			GameManager.Instance.f_Munites = 1;
+			GameManager.Instance.f_Milliseconds = 0;
+			GameManager.Instance.f_Minutes = 1;
 			break;
 		case 8:	
 			GameManager.Instance.f_Seconds = 45;
-			GameManager.Instance.f_Miliseconds = 0;
-			GameManager.Instance.f_Munites = 0;
+			GameManager.Instance.f_Milliseconds = 0;
+			GameManager.Instance.f_Minutes = 0;
 			break;
 			
 		}

@@ -26,12 +26,12 @@ public class GameManager {
     public int i_AcceleratorValue;
 
     /// <summary>
-    /// TimeHandler counts these down; f_Miliseconds runs from 100, so it holds hundredths of a
+    /// TimeHandler counts these down; f_Milliseconds runs from 100, so it holds hundredths of a
     /// second.
     /// </summary>
-    public float f_Munites;
+    public float f_Minutes;
     public float f_Seconds;
-    public float f_Miliseconds;
+    public float f_Milliseconds;
 
 	public int i=0;
 	public bool firsttimetag=true;

@@ -35,7 +35,7 @@ public class LevelTests : GameTest
 		RCCCarCamera camera = Find("RCCMainCamera").GetComponent<RCCCarCamera>();
 		Assert.Same(Find("Model_Bus").transform, camera.playerCar);
 		Assert.Equal(18f, camera.distance);
-		Assert.Equal(1f, Game.f_Munites);
+		Assert.Equal(1f, Game.f_Minutes);
 		Assert.Equal(20f, Game.f_Seconds);
 	}
 
@@ -58,16 +58,16 @@ public class LevelTests : GameTest
 	{
 		StartLevel(1);
 		Run("send GamePlay okbtn", "wait 1");
-		Game.f_Munites = 1;
+		Game.f_Minutes = 1;
 		Game.f_Seconds = 0;
-		Game.f_Miliseconds = 0;
+		Game.f_Milliseconds = 0;
 		Run("wait 0.02");
-		Assert.Equal(0f, Game.f_Munites);
+		Assert.Equal(0f, Game.f_Minutes);
 		Assert.Equal(59f, Game.f_Seconds);
 
-		Game.f_Munites = 0;
+		Game.f_Minutes = 0;
 		Game.f_Seconds = 0;
-		Game.f_Miliseconds = 3.5f;
+		Game.f_Milliseconds = 3.5f;
 		Run("wait 0.02");
 		Assert.True(Game.b_IsTimeEnable);
 		Run("wait 0.02");
