@@ -106,7 +106,7 @@ public class LevelTests : GameTest
 		Assert.False(Active("CameraLevel1"));
 		Assert.True(Active("RCCMainCamera"));
 		Assert.Equal(0f, Position("LevelCompleteDialog").x, 3);
-		Assert.False(PlayerPrefsX.GetBool("LEVEL_2_LOCKED"));
+		Assert.False(PlayerPrefsX.GetBool(AppConstants.CHECK_LEVEL_2_LOCKED));
 	}
 
 	[Fact]
@@ -119,7 +119,7 @@ public class LevelTests : GameTest
 		Assert.False(Active("Fire"));
 		Assert.False(Active("Water"));
 		Assert.False(Active("CameraLevel2"));
-		Assert.False(PlayerPrefsX.GetBool("LEVEL_4_LOCKED"));
+		Assert.False(PlayerPrefsX.GetBool(AppConstants.CHECK_LEVEL_4_LOCKED));
 	}
 
 	[Fact]

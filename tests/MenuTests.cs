@@ -8,8 +8,8 @@ public class MenuTests : GameTest
 	{
 		Run("wait 1.5");
 		Assert.Equal(2.58f, Position("BtnFun").x, 3);
-		Assert.False(PlayerPrefsX.GetBool("LEVEL_1_LOCKED"));
-		Assert.True(PlayerPrefsX.GetBool("LEVEL_8_LOCKED"));
+		Assert.False(PlayerPrefsX.GetBool(AppConstants.CHECK_LEVEL_1_LOCKED));
+		Assert.True(PlayerPrefsX.GetBool(AppConstants.CHECK_LEVEL_8_LOCKED));
 
 		Run("key Escape", "wait 1.5");
 		Assert.Equal(1f, Find("Quitpanel").transform.localScale.x, 3);
@@ -27,10 +27,10 @@ public class MenuTests : GameTest
 	[Fact]
 	public void LaterMenuStartKeepsUnlockedLevels()
 	{
-		PlayerPrefsX.SetBool("LEVEL_2_LOCKED", false);
+		PlayerPrefsX.SetBool(AppConstants.CHECK_LEVEL_2_LOCKED, false);
 		Engine.LoadScene(0);
-		Assert.False(PlayerPrefsX.GetBool("LEVEL_2_LOCKED"));
-		Assert.True(PlayerPrefsX.GetBool("LEVEL_3_LOCKED"));
+		Assert.False(PlayerPrefsX.GetBool(AppConstants.CHECK_LEVEL_2_LOCKED));
+		Assert.True(PlayerPrefsX.GetBool(AppConstants.CHECK_LEVEL_3_LOCKED));
 	}
 
 	[Fact]
@@ -45,7 +45,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void LevelSelectionLoadsOnlyUnlockedLevels()
 	{
-		PlayerPrefsX.SetBool("LEVEL_3_LOCKED", false);
+		PlayerPrefsX.SetBool(AppConstants.CHECK_LEVEL_3_LOCKED, false);
 		Run("send MainMenu PlayBtnUp", "wait 0.02", "wait 1.5");
 		Assert.True(Active("Lock2"));
 		Assert.False(Active("Lock3"));

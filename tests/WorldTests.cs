@@ -131,7 +131,8 @@ public class WorldTests : GameTest
 		WheelCollider right = Find("WheelR").GetComponent<WheelCollider>();
 		float travelLeft = (left.transform.position.y - left.radius) / left.suspensionDistance;
 		float travelRight = (right.transform.position.y - right.radius) / right.suspensionDistance;
-		float rollForce = (travelLeft - travelRight) * 5000;
+		float antiRoll = Find("Model_Trucks_Flatbed").GetComponent<AntiRollBar>().AntiRoll;
+		float rollForce = (travelLeft - travelRight) * antiRoll;
 		Vector3 torque = truck.torque;
 		Run("wait 0.02");
 		Assert.Equal(0f, truck.force.y, 2);
@@ -139,7 +140,7 @@ public class WorldTests : GameTest
 
 		right.transform.position = new Vector3(1, 2, 0);
 		Run("wait 0.02");
-		Assert.Equal(-(travelLeft - 1) * 5000, truck.force.y, 1);
+		Assert.Equal(-(travelLeft - 1) * antiRoll, truck.force.y, 1);
 	}
 
 	[Fact]
