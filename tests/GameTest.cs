@@ -55,6 +55,12 @@ public abstract class GameTest
 		return Find(name).activeSelf;
 	}
 
+	/// <summary>How many times the line was printed.</summary>
+	protected int Output(string line)
+	{
+		return output.ToString().Split(line).Length - 1;
+	}
+
 	protected static GameManager Game
 	{
 		get { return GameManager.Instance; }

@@ -190,9 +190,4 @@ public class LevelTests : GameTest
 		Run("send GamePlay MenuBtnUp", "wait 0.02");
 		Assert.Equal(0, Application.loadedLevel);
 	}
-
-	int Output(string line)
-	{
-		return output.ToString().Split(line).Length - 1;
-	}
 }

@@ -19,7 +19,7 @@ public class MenuTests : GameTest
 		Assert.Equal(2.58f, Position("BtnPlay").x, 3);
 
 		Run("send MainMenu RateBtnUp", "send MainMenu FunBtnUp");
-		Assert.Equal(2, output.ToString().Split("OpenURL https://").Length - 1);
+		Assert.Equal(2, Output("OpenURL https://"));
 		Run("send MainMenu quit_Yes");
 		Assert.True(Engine.hasQuit);
 	}
@@ -92,7 +92,7 @@ public class MenuTests : GameTest
 		Assert.False(Active("LevelPanel"));
 
 		Run("send MenuController rateUs", "send MenuController moreGames");
-		Assert.Equal(2, output.ToString().Split("OpenURL https://").Length - 1);
+		Assert.Equal(2, Output("OpenURL https://"));
 		Run("send MenuController busselection_Method 5", "wait 0.02");
 		Assert.Equal(0, Application.loadedLevel);
 		Assert.Equal(1, PlayerPrefs.GetInt("Metrobuss"));
