@@ -8,7 +8,7 @@ using UnityEngine;
 public class iTween : MonoBehaviour
 {
 	public enum EaseType { easeOutBack, easeOutExpo, easeInOutSine, easeInQuart }
-	public enum LoopType { none, loop, pingPong }
+	public enum LoopType { pingPong }
 
 	Hashtable args;
 	bool scale;
